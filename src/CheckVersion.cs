@@ -31,13 +31,14 @@ namespace Talranex
             try
             {
                 Console.WriteLine("cv1");
-                info = (update.getUpdateInfo("https://updates.example/version/", "Talranex.txt", Application.StartupPath + "\\", 1));
+                info = (update.getUpdateInfo(System.Configuration.ConfigurationManager.AppSettings["UpdateURL"], "Talranex.txt", Application.StartupPath + "\\", 1));
                 Console.WriteLine("cv2");
                 if (info == null)
                 {
                     Console.WriteLine("cv2.1");
                     this.Visible = false;
                     Login u = new Login();
+                    u.FormClosed += new FormClosedEventHandler(Login_FormClosed);
                     u.Show();
                     this.Hide();
                     this.ShowInTaskbar = false;
@@ -90,6 +91,7 @@ namespace Talranex
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(284, 262);
             this.Name = "CheckVersion";
+            this.ShowInTaskbar = false;
             this.Text = "CheckVersion";
             this.Load += new System.EventHandler(this.CheckVersion_Load);
             this.ResumeLayout(false);

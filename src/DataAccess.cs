@@ -5,7 +5,7 @@ namespace Talranex
 {
     internal class DataAccess
     {
-        private static readonly string connStr = "Data Source=db.example;Initial Catalog=<database>;UID=<user>;Password=<password>";
+        private static readonly string connStr = System.Configuration.ConfigurationManager.ConnectionStrings["Talranex"].ConnectionString;
         private MySqlCommand _mySqlCmd;
 
         public DataTable ExecuteDataTable(string MySqlStr)

@@ -1,4 +1,4 @@
-using Talranex.GetterSetter;
+using static Talranex.GetterSetter;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -305,7 +305,7 @@ namespace Talranex
             mail.Subject = "Wonder Tips - User Credentials";
             mail.Body = body.ToString();
 
-            SmtpClient smtpClient = new SmtpClient("email-smtp.us-east-1.amazonaws.com", 587);
+            SmtpClient smtpClient = new SmtpClient(System.Configuration.ConfigurationManager.AppSettings["SmtpHost"], int.Parse(System.Configuration.ConfigurationManager.AppSettings["SmtpPort"]));
             smtpClient.Credentials = new System.Net.NetworkCredential("YOUR_SMTP_USERNAME", "YOUR_SMTP_PASSWORD");
 
             smtpClient.EnableSsl = true;

@@ -15,9 +15,9 @@ namespace Talranex
 
         /// <summary>
         /// Throws ArgumentOutOfRangeException when Month is outside 1 to 12. The setter keeps only
-        /// year and month, dropping day and time, and does not refresh the labels.
+        /// year and month, dropping day and time.
         /// </summary>
-        public DateTime Value { get { return new DateTime(Year, Month, 1); } set { Year = value.Year; Month = value.Month; } }
+        public DateTime Value { get { return new DateTime(Year, Month, 1); } set { Year = value.Year; Month = value.Month; lblYear.Text = Year.ToString(); SetMonthLabelSelected(Month); } }
 
         public delegate void MonthPickerChangeHandler(MonthPickerChangeEventArgs e);
 

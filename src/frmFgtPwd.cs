@@ -1,4 +1,4 @@
-using Talranex.GetterSetter;
+using static Talranex.GetterSetter;
 using System;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
