@@ -24,10 +24,11 @@ SQL
 mysql talranex < db/talranex.sql
 mysql talranex_test < db/talranex.sql
 
-if [ ! -f stubs/smtp/key.pem ] || ! cmp -s stubs/smtp/cert.pem /usr/local/share/ca-certificates/talranex-smtp.crt; then
+if [ ! -f /etc/talranex-smtp/key.pem ]; then
+    mkdir -p /etc/talranex-smtp
     openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=localhost" -addext "subjectAltName=DNS:localhost" \
-        -keyout stubs/smtp/key.pem -out stubs/smtp/cert.pem 2>/dev/null
-    cp stubs/smtp/cert.pem /usr/local/share/ca-certificates/talranex-smtp.crt
+        -keyout /etc/talranex-smtp/key.pem -out /etc/talranex-smtp/cert.pem 2>/dev/null
+    cp /etc/talranex-smtp/cert.pem /usr/local/share/ca-certificates/talranex-smtp.crt
     update-ca-certificates >/dev/null 2>&1
 fi
 

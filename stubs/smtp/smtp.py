@@ -1,7 +1,7 @@
 #!/usr/bin/python3
 # Stand-in for the SMTP server that Ent_User.SendPwdMail sends to, a server that can't be had here.
-# It listens on localhost, takes STARTTLS with the certificate that scripts/setup.sh makes, accepts any
-# AUTH LOGIN and saves each message as a .eml file in stubs/smtp/mail/.
+# It listens on localhost, takes STARTTLS with the certificate that scripts/setup.sh makes in /etc/talranex-smtp/
+# (and has this machine trust), accepts any AUTH LOGIN and saves each message as a .eml file in stubs/smtp/mail/.
 # Usage: /usr/bin/python3 stubs/smtp/smtp.py [port]
 import os
 import ssl
@@ -28,7 +28,7 @@ class SaveMail:
 context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
 context.minimum_version = ssl.TLSVersion.TLSv1
 context.set_ciphers("DEFAULT:@SECLEVEL=0")
-context.load_cert_chain(os.path.join(here, "cert.pem"), os.path.join(here, "key.pem"))
+context.load_cert_chain("/etc/talranex-smtp/cert.pem", "/etc/talranex-smtp/key.pem")
 
 controller = Controller(SaveMail(), hostname="localhost", port=int(sys.argv[1]) if len(sys.argv) > 1 else 2525,
                         tls_context=context, require_starttls=True,
