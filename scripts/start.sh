@@ -8,7 +8,7 @@ if [ -z "$TALRANEX_READY" ]; then
     export TALRANEX_READY=1
 fi
 if [ -z "$DISPLAY" ]; then
-    exec xvfb-run -a -s "-screen 0 1024x768x24" bash scripts/start.sh
+    exec xvfb-run -a -s "-noreset -screen 0 1024x768x24" bash scripts/start.sh
 fi
 /usr/bin/python3 stubs/smtp/smtp.py &
 /usr/bin/python3 -m http.server 8000 --bind localhost --directory stubs/updates >/dev/null 2>&1 &

@@ -8,4 +8,4 @@ bash scripts/setup.sh
 smtp=$!
 trap 'kill $smtp 2>/dev/null' EXIT
 for i in $(seq 50); do (exec 3<>/dev/tcp/localhost/2525) 2>/dev/null && break; sleep 0.2; done
-MONO_IOMAP=all xvfb-run -a dotnet test tests/Talranex.Tests.csproj -nologo
+MONO_IOMAP=all xvfb-run -a -s -noreset dotnet test tests/Talranex.Tests.csproj -nologo
