@@ -47,7 +47,7 @@ namespace Talranex
                 }
                 else {
                     Console.WriteLine("cv3");
-                    if (decimal.Parse(info[1]) > decimal.Parse(System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major.ToString() + "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Minor.ToString()))
+                    if (new Version(info[1]) > new Version(System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major.ToString() + "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Minor.ToString()))
                     {
                         Console.WriteLine("cv4");
                         update.installUpdateRestart(info[3], info[4], "\"" + Application.StartupPath + "\\", processToEnd, postProcess, "updated", updater);

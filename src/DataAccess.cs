@@ -95,6 +95,11 @@ namespace Talranex
                     MySqlDataAdapter myDataadapter = new MySqlDataAdapter(_mySqlCmd);
                     DataTable myDataTable = new DataTable();
                     myDataadapter.Fill(myDataTable);
+                    if (ImySqlPara != null)
+                    {
+                        foreach (MySqlParameter param in ImySqlPara)
+                            param.Value = _mySqlCmd.Parameters[param.ParameterName].Value;
+                    }
                     return myDataTable;
                 }
             }

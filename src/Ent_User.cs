@@ -263,8 +263,7 @@ namespace Talranex
                 {
                     if (dt.Rows.Count > 0)
                     {
-                        SendPwdMail(dt);
-                        _res = true;
+                        _res = SendPwdMail(dt);
                     }
                 }
 
@@ -276,7 +275,7 @@ namespace Talranex
             }
         }
 
-        private void SendPwdMail(DataTable dt)
+        private bool SendPwdMail(DataTable dt)
         {
             string _tmpMail = dt.Rows[0]["EmailID"].ToString();
             StringBuilder body = new StringBuilder();
@@ -309,12 +308,14 @@ namespace Talranex
             smtpClient.Credentials = new System.Net.NetworkCredential("YOUR_SMTP_USERNAME", "YOUR_SMTP_PASSWORD");
 
             smtpClient.EnableSsl = true;
+            bool _sent = false;
 
             try
             {
                 Console.WriteLine("Attempting to send email...");
                 smtpClient.Send(mail);
                 Console.WriteLine("Email sent!");
+                _sent = true;
             }
             catch (Exception ex)
             {
@@ -322,7 +323,11 @@ namespace Talranex
                 Console.WriteLine("Error message: " + ex.Message);
             }
 
+            mail.Dispose();
+            smtpClient.Dispose();
+
             Console.Write("Press any key to continue...");
+            return _sent;
 
         }
 
@@ -495,8 +500,8 @@ namespace Talranex
 
                     if (_str.ToLower().IndexOf("p/l") > -1)
                     {
-                        plpart = _str.Substring(_str.IndexOf("P/L"), _str.Length - (_str.IndexOf("P/L")));
-                        _final = _str.Substring(0, _str.IndexOf("P/L")) + Environment.NewLine + plpart + Environment.NewLine + Environment.NewLine + _dt.ToString("d/M/yyyy hh:mm tt");
+                        plpart = _str.Substring(_str.ToLower().IndexOf("p/l"), _str.Length - (_str.ToLower().IndexOf("p/l")));
+                        _final = _str.Substring(0, _str.ToLower().IndexOf("p/l")) + Environment.NewLine + plpart + Environment.NewLine + Environment.NewLine + _dt.ToString("d/M/yyyy hh:mm tt");
                     }
                     else
                         _final = _str + Environment.NewLine + Environment.NewLine + _dt.ToString("d/M/yyyy hh:mm tt");
@@ -547,8 +552,8 @@ namespace Talranex
 
                     if (_str.ToLower().IndexOf("p/l") > -1)
                     {
-                        plpart = _str.Substring(_str.IndexOf("P/L"), _str.Length - (_str.IndexOf("P/L")));
-                        _final = _str.Substring(0, _str.IndexOf("P/L")) + Environment.NewLine + plpart + Environment.NewLine + Environment.NewLine + _dt.ToString("d/M/yyyy hh:mm tt");
+                        plpart = _str.Substring(_str.ToLower().IndexOf("p/l"), _str.Length - (_str.ToLower().IndexOf("p/l")));
+                        _final = _str.Substring(0, _str.ToLower().IndexOf("p/l")) + Environment.NewLine + plpart + Environment.NewLine + Environment.NewLine + _dt.ToString("d/M/yyyy hh:mm tt");
                     }
                     else
                         _final = _str + Environment.NewLine + Environment.NewLine + _dt.ToString("d/M/yyyy hh:mm tt");

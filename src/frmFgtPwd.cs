@@ -53,7 +53,7 @@ namespace Talranex
         {
             string strRegex = @"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}" +
                 @"\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\" +
-                @".)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$";
+                @".)+))([a-zA-Z]{2,}|[0-9]{1,3})(\]?)$";
             Regex re = new Regex(strRegex);
 
             if (re.IsMatch(inputEmail))
@@ -101,6 +101,7 @@ namespace Talranex
         void CloseProgress()
         {
             Thread.Sleep(200);
+            while (!objloader.IsHandleCreated) Thread.Sleep(50);
             objloader.Invoke(new Action(objloader.Close));
         }
     }

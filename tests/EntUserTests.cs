@@ -72,17 +72,18 @@ namespace Talranex.Tests
             long silver = Db.Run("INSERT INTO symbols (Symbol) VALUES ('SILVER')");
             DateTime day = new DateTime(2026, 12, 10, 10, 0, 0);
             Db.Run("INSERT INTO marketupdates (SymbolID, CallTxt, bsCall, DT) VALUES (@p0, 'Buy GOLD at 100', 'buy', @p1)", gold, day);
-            Db.Run("INSERT INTO marketupdates (SymbolID, CallTxt, bsCall, DT) VALUES (@p0, 'Sell SILVER stoploss 90', 'sell', @p1)", silver, day.AddHours(1));
+            Db.Run("INSERT INTO marketupdates (SymbolID, CallTxt, bsCall, DT) VALUES (@p0, 'Sell SILVER stoploss 90 p/l -3', 'sell', @p1)", silver, day.AddHours(1));
             Db.Run("INSERT INTO marketupdates (SymbolID, CallTxt, bsCall, DT) VALUES (@p0, 'Buy GOLD at 90', 'buy', @p1)", gold, day.AddDays(-5));
-            Db.Run("INSERT INTO callresults (SymbolID, ResultTxt, PL, DT) VALUES (@p0, 'GOLD target hit P/L +10', 10, @p1)", gold, day.AddHours(2));
+            Db.Run("INSERT INTO callresults (SymbolID, ResultTxt, PL, DT) VALUES (@p0, 'GOLD target hit p/L +10', 10, @p1)", gold, day.AddHours(2));
 
             Ent_User u = new Ent_User { FromDate = "2026-12-09", ToDate = "2026-12-10", SymbolID = 0 };
             List<MarketUpdates> all = u.SearchMarketUpdates();
 
             Assert.Equal(new[] { "result", "sell", "buy" }, all.Select(m => m.Type));
             Assert.Equal(new[] { false, true, false }, all.Select(m => m.IsStopLoss));
-            Assert.Equal("GOLD target hit " + Environment.NewLine + "P/L +10" + Environment.NewLine + Environment.NewLine + "10/12/2026 12:00 PM", all[0].CallText);
+            Assert.Equal("GOLD target hit " + Environment.NewLine + "p/L +10" + Environment.NewLine + Environment.NewLine + "10/12/2026 12:00 PM", all[0].CallText);
             Assert.Equal(day.AddHours(2), all[0].LatestTime);
+            Assert.StartsWith("Sell SILVER stoploss 90 " + Environment.NewLine + "p/l -3" + Environment.NewLine, all[1].CallText);
 
             u.SymbolID = (int)gold;
             Assert.Equal(new[] { "result", "buy" }, u.SearchMarketUpdates().Select(m => m.Type));
@@ -146,6 +147,11 @@ namespace Talranex.Tests
             Assert.Equal("secret1", dt.Rows[0]["Password"]);
             Assert.True(da.ExecuteBool("sp_DoesUserExist", new[] { new MySqlParameter("@_EmailID", "asha@example.com"), new MySqlParameter("@_MACAddress", "") }));
             Assert.False(da.ExecuteBool("sp_DoesUserExist", new[] { new MySqlParameter("@_EmailID", "nobody@example.com"), new MySqlParameter("@_MACAddress", "") }));
+
+            Db.Run("CREATE OR REPLACE PROCEDURE sp_CountUsers(OUT _Count INT) SELECT COUNT(*) INTO _Count FROM users");
+            MySqlParameter count = new MySqlParameter("@_Count", MySqlDbType.Int32) { Direction = ParameterDirection.Output };
+            da.ExecuteNonQueryWithOutput("sp_CountUsers", new[] { count });
+            Assert.Equal(1, count.Value);
         }
     }
 }

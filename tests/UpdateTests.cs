@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -74,10 +75,12 @@ namespace Talranex.Tests
             Process.Start("chmod", "+x " + args + ".sh").WaitForExit();
             string updater = CheckVersion.updater;
             CheckVersion.updater = args + ".sh";
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR"); // a comma as decimal separator
             try
             {
                 CheckVersion cv = new CheckVersion();
-                cv.Show();
+                Assert.Empty(Ui.Answer(() => cv.Show()));
                 Assert.True(cv.IsDisposed);
                 Assert.Empty(Application.OpenForms.OfType<Login>());
                 for (int i = 0; i < 50 && !File.Exists(args); i++)
@@ -87,6 +90,7 @@ namespace Talranex.Tests
             finally
             {
                 CheckVersion.updater = updater;
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
