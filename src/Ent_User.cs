@@ -500,8 +500,8 @@ namespace Talranex
 
                     if (_str.ToLower().IndexOf("p/l") > -1)
                     {
-                        plpart = _str.Substring(_str.ToLower().IndexOf("p/l"), _str.Length - (_str.ToLower().IndexOf("p/l")));
-                        _final = _str.Substring(0, _str.ToLower().IndexOf("p/l")) + Environment.NewLine + plpart + Environment.NewLine + Environment.NewLine + _dt.ToString("d/M/yyyy hh:mm tt");
+                        plpart = _str.Substring(_str.IndexOf("P/L", StringComparison.OrdinalIgnoreCase), _str.Length - (_str.IndexOf("P/L", StringComparison.OrdinalIgnoreCase)));
+                        _final = _str.Substring(0, _str.IndexOf("P/L", StringComparison.OrdinalIgnoreCase)) + Environment.NewLine + plpart + Environment.NewLine + Environment.NewLine + _dt.ToString("d/M/yyyy hh:mm tt");
                     }
                     else
                         _final = _str + Environment.NewLine + Environment.NewLine + _dt.ToString("d/M/yyyy hh:mm tt");
@@ -552,8 +552,8 @@ namespace Talranex
 
                     if (_str.ToLower().IndexOf("p/l") > -1)
                     {
-                        plpart = _str.Substring(_str.ToLower().IndexOf("p/l"), _str.Length - (_str.ToLower().IndexOf("p/l")));
-                        _final = _str.Substring(0, _str.ToLower().IndexOf("p/l")) + Environment.NewLine + plpart + Environment.NewLine + Environment.NewLine + _dt.ToString("d/M/yyyy hh:mm tt");
+                        plpart = _str.Substring(_str.IndexOf("P/L", StringComparison.OrdinalIgnoreCase), _str.Length - (_str.IndexOf("P/L", StringComparison.OrdinalIgnoreCase)));
+                        _final = _str.Substring(0, _str.IndexOf("P/L", StringComparison.OrdinalIgnoreCase)) + Environment.NewLine + plpart + Environment.NewLine + Environment.NewLine + _dt.ToString("d/M/yyyy hh:mm tt");
                     }
                     else
                         _final = _str + Environment.NewLine + Environment.NewLine + _dt.ToString("d/M/yyyy hh:mm tt");
