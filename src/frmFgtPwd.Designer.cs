@@ -18,33 +18,33 @@ namespace Talranex
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmFgtPwd));
-            this.lblPassword = new System.Windows.Forms.Label();
-            this.btnLogin = new System.Windows.Forms.Button();
+            this.lblEmail = new System.Windows.Forms.Label();
+            this.btnSendPassword = new System.Windows.Forms.Button();
             this.txtEmail = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             // 
-            // lblPassword
+            // lblEmail
             // 
-            this.lblPassword.AutoSize = true;
-            this.lblPassword.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblPassword.ForeColor = System.Drawing.Color.White;
-            this.lblPassword.Location = new System.Drawing.Point(12, 17);
-            this.lblPassword.Name = "lblPassword";
-            this.lblPassword.Size = new System.Drawing.Size(180, 29);
-            this.lblPassword.TabIndex = 8;
-            this.lblPassword.Text = "Regd. Email ID:";
-            this.lblPassword.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblEmail.AutoSize = true;
+            this.lblEmail.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEmail.ForeColor = System.Drawing.Color.White;
+            this.lblEmail.Location = new System.Drawing.Point(12, 17);
+            this.lblEmail.Name = "lblEmail";
+            this.lblEmail.Size = new System.Drawing.Size(180, 29);
+            this.lblEmail.TabIndex = 8;
+            this.lblEmail.Text = "Regd. Email ID:";
+            this.lblEmail.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // btnLogin
+            // btnSendPassword
             // 
-            this.btnLogin.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnLogin.Location = new System.Drawing.Point(116, 72);
-            this.btnLogin.Name = "btnLogin";
-            this.btnLogin.Size = new System.Drawing.Size(222, 36);
-            this.btnLogin.TabIndex = 3;
-            this.btnLogin.Text = "Send Password";
-            this.btnLogin.UseVisualStyleBackColor = true;
-            this.btnLogin.Click += new System.EventHandler(this.btnLogin_Click);
+            this.btnSendPassword.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSendPassword.Location = new System.Drawing.Point(116, 72);
+            this.btnSendPassword.Name = "btnSendPassword";
+            this.btnSendPassword.Size = new System.Drawing.Size(222, 36);
+            this.btnSendPassword.TabIndex = 3;
+            this.btnSendPassword.Text = "Send Password";
+            this.btnSendPassword.UseVisualStyleBackColor = true;
+            this.btnSendPassword.Click += new System.EventHandler(this.btnSendPassword_Click);
             // 
             // txtEmail
             // 
@@ -61,8 +61,8 @@ namespace Talranex
             this.BackColor = System.Drawing.Color.FromArgb(90, 205, 255);
             this.ClientSize = new System.Drawing.Size(490, 123);
             this.Controls.Add(this.txtEmail);
-            this.Controls.Add(this.btnLogin);
-            this.Controls.Add(this.lblPassword);
+            this.Controls.Add(this.btnSendPassword);
+            this.Controls.Add(this.lblEmail);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmFgtPwd";
@@ -75,8 +75,8 @@ namespace Talranex
 
         #endregion
 
-        private System.Windows.Forms.Label lblPassword;
-        private System.Windows.Forms.Button btnLogin;
+        private System.Windows.Forms.Label lblEmail;
+        private System.Windows.Forms.Button btnSendPassword;
         private System.Windows.Forms.TextBox txtEmail;
     }
 }

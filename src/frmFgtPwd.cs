@@ -18,7 +18,7 @@ namespace Talranex
         }
       
 
-        private void btnLogin_Click(object sender, EventArgs e)
+        private void btnSendPassword_Click(object sender, EventArgs e)
         {
             if (!IsValidEmail(txtEmail.Text.Trim().ToLower()))
             {

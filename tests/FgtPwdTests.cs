@@ -18,7 +18,7 @@ namespace Talranex.Tests
             frmFgtPwd form = new frmFgtPwd();
             form.Show();
             Ui.Find<TextBox>(form, "txtEmail").Text = email;
-            List<string> seen = Ui.Answer(() => Ui.Find<Button>(form, "btnLogin").PerformClick());
+            List<string> seen = Ui.Answer(() => Ui.Find<Button>(form, "btnSendPassword").PerformClick());
             form.Close();
             return seen;
         }
