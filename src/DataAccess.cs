@@ -156,9 +156,9 @@ namespace Talranex
                     _mySqlCmd.CommandTimeout = 60;
                     _mySqlCmd.CommandType = System.Data.CommandType.StoredProcedure;
                     mySqlConn.Open();
-                    DateTime statement = (DateTime)_mySqlCmd.ExecuteScalar();
+                    DateTime myDateTime = (DateTime)_mySqlCmd.ExecuteScalar();
                     mySqlConn.Close();
-                    return statement;
+                    return myDateTime;
                 }
             }
         }
