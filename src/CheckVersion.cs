@@ -67,7 +67,7 @@ namespace Talranex
                     }
                 }
             }
-            catch (Exception x) { MessageBox.Show(x.Message.ToString()); }
+            catch (Exception x) { MessageBox.Show(x.Message); }
             
         }
         private void Login_FormClosed(object sender, FormClosedEventArgs e)

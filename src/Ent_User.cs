@@ -127,7 +127,7 @@ namespace Talranex
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message.ToString()); 
+                Console.WriteLine(ex.Message); 
                 return null;
             }
         }

@@ -22,7 +22,7 @@ namespace Talranex
             }
 
             Ent_User u = new Ent_User();
-            u.EmailID = txtEmail.Text.ToString().Trim().ToLower();
+            u.EmailID = txtEmail.Text.Trim().ToLower();
             u.Password = txtPassword.Text;
             u.MACAddress = NetworkInterface.GetAllNetworkInterfaces().Where(n => n.NetworkInterfaceType != NetworkInterfaceType.Loopback).Select(n => n.GetPhysicalAddress().ToString()).FirstOrDefault();
 

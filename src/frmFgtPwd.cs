@@ -29,7 +29,7 @@ namespace Talranex
             StartProgress();
 
             
-            u.EmailID = txtEmail.Text.ToString().Trim().ToLower();
+            u.EmailID = txtEmail.Text.Trim().ToLower();
 
 
             Boolean _bln = u.ForgotPwd();
