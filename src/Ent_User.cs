@@ -91,7 +91,7 @@ namespace Talranex
         {
             try
             {
-                DataTable dt = new DataTable();
+                DataTable dt;
                 string sql = "sp_GetData_SJ";
 
                 MySql.Data.MySqlClient.MySqlParameter[] prm = {
@@ -112,7 +112,7 @@ namespace Talranex
         {
             try
             {
-                DataTable dt = new DataTable();
+                DataTable dt;
                 string sql = "sp_LoginUser";
 
                 MySql.Data.MySqlClient.MySqlParameter[] prm = {
@@ -136,7 +136,7 @@ namespace Talranex
         {
             try
             {
-                DataTable dt = new DataTable();
+                DataTable dt;
                 string sql = "sp_DayProfit";
 
                 MySql.Data.MySqlClient.MySqlParameter[] prm = {
@@ -157,7 +157,7 @@ namespace Talranex
         {
             try
             {
-                DataTable dt = new DataTable();
+                DataTable dt;
                 string sql = "sp_DailyProfit";
 
                 MySql.Data.MySqlClient.MySqlParameter[] prm = {
@@ -178,7 +178,7 @@ namespace Talranex
         {
             try
             {
-                DataTable dt = new DataTable();
+                DataTable dt;
                 string sql = "sp_MonthlyProfit";
 
                 MySql.Data.MySqlClient.MySqlParameter[] prm = {
@@ -200,7 +200,7 @@ namespace Talranex
         {
             try
             {
-                DataTable dt = new DataTable();
+                DataTable dt;
                 Boolean _res=false;
                 string sql = "sp_IsUserOnline";
 
@@ -227,7 +227,7 @@ namespace Talranex
         {
             try
             {
-                DataTable dt = new DataTable();
+                DataTable dt;
                 string sql = "sp_DoesUserExist";
 
                 MySql.Data.MySqlClient.MySqlParameter[] prm = {
@@ -473,7 +473,7 @@ namespace Talranex
         {
             try
             {
-                DataTable dt = new DataTable();
+                DataTable dt;
                 List<MarketUpdates> lstUpdates = new List<MarketUpdates>();
                 string sql = "sp_MarketUpdates";
 
@@ -532,7 +532,7 @@ namespace Talranex
                 }
 
 
-                DataTable dt1 = new DataTable();
+                DataTable dt1;
                 string sql1 = "sp_CallResults";
 
 
@@ -600,7 +600,7 @@ namespace Talranex
         {
             try
             {
-                DataTable dt = new DataTable();
+                DataTable dt;
                 string sql = "sp_GetSymbols";
 
 
@@ -642,7 +642,7 @@ namespace Talranex
         {
             try
             {
-                DataTable dt = new DataTable();
+                DataTable dt;
                 string sql = "sp_GetStates";
 
 
